@@ -49,18 +49,18 @@ namespace UnityEngine
             var script = (MonoBehaviour)Activator.CreateInstance(Type.GetType(className, true));
             script.transform = new Transform { gameObject = this };
             _scripts.Add(script);
-            SendMessage("Awake");
+            Call(script, "Awake", null);
         }
 
-        // Calls the method of that name, private ones too, on each script of this object.
-        public void SendMessage(string methodName, object value = null)
+        public void SendMessage(string methodName, object value) =>
+            _scripts.ForEach(script => Call(script, methodName, value));
+
+        // Calls the method of that name, private ones too, if the script has one.
+        private static void Call(MonoBehaviour script, string methodName, object value)
         {
-            foreach (var script in _scripts)
-            {
-                var method = script.GetType().GetMethod(methodName,
-                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                method?.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
-            }
+            var method = script.GetType().GetMethod(methodName,
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            method?.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
         }
     }
 
