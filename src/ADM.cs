@@ -8,7 +8,6 @@ public class ADM : MonoBehaviour
 {
 
     private const string CLASS_NAME = "com.home.admplugin.ADMNotificationManager";
-    public ADM() { }
 
     private static GameObject _admReceiver = null;
 
