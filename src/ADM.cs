@@ -11,7 +11,7 @@ public class ADM : MonoBehaviour
 
     private static GameObject _admReceiver = null;
 
-    //Creates a GameObject named "ADMReceiver" and assigns the ADMRecevier script to it.
+    //Creates a GameObject named "ADMReceiver" and assigns the ADMReceiver script to it.
     public static void Initialize()
     {
         if (Application.platform == RuntimePlatform.Android)
